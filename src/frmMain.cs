@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
@@ -66,12 +67,7 @@ namespace PhotorateEX
         /// </summary>
         private void Set_Location()
         {
-            Screen objScreen = Screen.PrimaryScreen;
-            foreach (Screen s in Screen.AllScreens)
-            {
-                if (s.DeviceName == this._objConfig.sDisplay) objScreen = s;
-            }
-            Rectangle rcArea = objScreen.WorkingArea;
+            Rectangle rcArea = this.Get_Screen().WorkingArea;
 
             int iFrame_W = this.Width - this.ClientSize.Width;
             int iFrame_H = this.Height - this.ClientSize.Height;
@@ -81,6 +77,20 @@ namespace PhotorateEX
             int iLeft = rcArea.Left;
             if (this._objConfig.sPosition == "Right") iLeft = rcArea.Right - this.Width;
             this.Location = new Point(iLeft, rcArea.Top);
+        }
+
+
+        /// <summary>
+        /// config の sDisplay の画面を返します。見つからないときはプライマリです。
+        /// </summary>
+        private Screen Get_Screen()
+        {
+            Screen objScreen = Screen.PrimaryScreen;
+            foreach (Screen s in Screen.AllScreens)
+            {
+                if (s.DeviceName == this._objConfig.sDisplay) objScreen = s;
+            }
+            return objScreen;
         }
 
 
@@ -127,6 +137,101 @@ namespace PhotorateEX
                 this.Show_Picture(this._objList.Next(j));
                 this.tmrSlide.Start();
             }
+        }
+
+
+        /// <summary>
+        /// 右クリックメニューを開くとき、フォルダ・メニュー・ディスプレイの一覧と各チェックを作り直します。
+        /// </summary>
+        private void cmsMain_Opening(object sender, CancelEventArgs e)
+        {
+            this.Set_Items(this.mnuFolder, 0, this._objList.Folder_Count);
+            this.Set_Items(this.mnuMenu, 1, this._objList.Menu_Count);
+
+            this.mnuRandom.Checked = this._objList.is_RND;
+
+            this.mnuDisplay.DropDownItems.Clear();
+            foreach (Screen s in Screen.AllScreens)
+            {
+                ToolStripMenuItem mnu = new ToolStripMenuItem(s.DeviceName, null, this.mnuDisplay_Item_Click);
+                mnu.Checked = (s.DeviceName == this.Get_Screen().DeviceName);
+                this.mnuDisplay.DropDownItems.Add(mnu);
+            }
+
+            this.mnuRight.Checked = (this._objConfig.sPosition == "Right");
+            this.mnuLeft.Checked = !this.mnuRight.Checked;
+            this.mnuSleep.Checked = this._objConfig.is_Close_at_sleep;
+        }
+
+
+        /// <summary>
+        /// フォルダ (iType 0) またはメニュー (iType 1) の一覧を作り、表示中のものにチェックを付けます。
+        /// </summary>
+        private void Set_Items(ToolStripMenuItem mnuParent, int iType, int iCount)
+        {
+            mnuParent.DropDownItems.Clear();
+            for (int i = 0; i < iCount; i++)
+            {
+                String sTitle = (iType == 1) ? this._objList.getMenu_Title(i) : this._objList.getFolder_Title(i);
+                ToolStripMenuItem mnu = new ToolStripMenuItem(sTitle, null, this.mnuItem_Click);
+                mnu.Tag = i;
+                mnu.Checked = (this._objList.iType == iType && this._objList.iSEQ == i);
+                mnuParent.DropDownItems.Add(mnu);
+            }
+        }
+
+
+        /// <summary>
+        /// 選んだフォルダまたはメニューを表示します。config には終了時に保存します。
+        /// </summary>
+        private void mnuItem_Click(object sender, EventArgs e)
+        {
+            ToolStripMenuItem mnu = (ToolStripMenuItem)sender;
+            this._objList.Load((mnu.OwnerItem == this.mnuMenu) ? 1 : 0, (int)mnu.Tag);
+            this.Show_Start();
+        }
+
+
+        private void mnuRandom_Click(object sender, EventArgs e)
+        {
+            this._objList.is_RND = !this._objList.is_RND;
+            this._objConfig.sRandom = this._objList.is_RND ? "1" : "0";
+        }
+
+
+        private void mnuTime_Click(object sender, EventArgs e)
+        {
+            using (dlgTime dlg = new dlgTime(this, this._objConfig))
+            {
+                dlg.ShowDialog(this);
+            }
+            if (this.is_Change) this.tmrSlide.Interval = this._objConfig.iTime;
+        }
+
+
+        private void mnuDisplay_Item_Click(object sender, EventArgs e)
+        {
+            this._objConfig.sDisplay = ((ToolStripMenuItem)sender).Text;
+            this.Set_Location();
+        }
+
+
+        private void mnuPosition_Click(object sender, EventArgs e)
+        {
+            this._objConfig.sPosition = (sender == this.mnuRight) ? "Right" : "Left";
+            this.Set_Location();
+        }
+
+
+        private void mnuSleep_Click(object sender, EventArgs e)
+        {
+            this._objConfig.is_Close_at_sleep = !this._objConfig.is_Close_at_sleep;
+        }
+
+
+        private void mnuExit_Click(object sender, EventArgs e)
+        {
+            Close();
         }
 
 

@@ -41,7 +41,7 @@ namespace Slideshow.Tests
         }
 
         [Fact]
-        public void NoPicture_WindowStaysEmptyAndCloses()
+        public void NoPicture_WindowStaysEmpty_MenuListsNothingButWorks()
         {
             using (Sandbox box = new Sandbox())
             {
@@ -51,6 +51,11 @@ namespace Slideshow.Tests
                 Raise(frm, "OnKeyDown", new KeyEventArgs(Keys.Right));
                 Pump(() => false, 500);
                 Assert.Null(((PictureBox)frm.Controls[0]).Image);
+                ContextMenuStrip cms = Menu(frm);
+                Assert.Empty(Item(cms, "mnuFolder").DropDownItems);
+                Assert.Empty(Item(cms, "mnuMenu").DropDownItems);
+                Item(cms, "mnuRandom").PerformClick();
+                Assert.Contains("random=\"1\"", box.Read(InstanceConfig));
 
                 frm.Close();
                 Assert.Contains("type=\"menu\" item=\"旅行\"", box.Read(InstanceConfig));

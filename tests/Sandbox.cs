@@ -77,6 +77,47 @@ namespace Slideshow.Tests
             return img == null ? Color.Empty : ((Bitmap)img).GetPixel(1, 1);
         }
 
+        /// <summary>Opens the main form's right-click menu, as a right click does, and returns it.</summary>
+        public static ContextMenuStrip Menu(Form frm)
+        {
+            ContextMenuStrip cms = ((PictureBox)frm.Controls[0]).ContextMenuStrip;
+            cms.Show(frm, Point.Empty);
+            return cms;
+        }
+
+        public static ToolStripMenuItem Item(ContextMenuStrip cms, string sName)
+        {
+            return cms.Items.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>().Concat(new[] { m })).First(m => m.Name == sName);
+        }
+
+        public static T Find<T>(Form frm, string sName) where T : Control
+        {
+            return (T)frm.Controls.Find(sName, true)[0];
+        }
+
+        /// <summary>
+        /// Runs open, which shows a modal form of type T, and answers that form from inside its modal
+        /// loop; a failure in answer closes the form and is thrown here.
+        /// </summary>
+        public static void Modal<T>(Action open, Action<T> answer) where T : Form
+        {
+            Exception error = null;
+            System.Windows.Forms.Timer tmr = new System.Windows.Forms.Timer();
+            tmr.Interval = 50;
+            tmr.Tick += (s, e) =>
+            {
+                T frm = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (frm == null) return;
+                tmr.Dispose();
+                try { answer(frm); }
+                catch (Exception ex) { error = ex; frm.Close(); }
+            };
+            tmr.Start();
+            open();
+            tmr.Dispose();
+            if (error != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(error).Throw();
+        }
+
         /// <summary>Runs a private or protected method of a form, as a window event would.</summary>
         public static void Raise(object obj, string sMethod, params object[] args)
         {
