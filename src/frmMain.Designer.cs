@@ -36,6 +36,9 @@ namespace PhotorateEX
             this.cmsMain = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.mnuFolder = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuMenu_Sep = new System.Windows.Forms.ToolStripSeparator();
+            this.mnuMenu_New = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuMenu_Edit = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuSep1 = new System.Windows.Forms.ToolStripSeparator();
             this.mnuRandom = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuTime = new System.Windows.Forms.ToolStripMenuItem();
@@ -90,8 +93,24 @@ namespace PhotorateEX
             // 
             // mnuMenu
             // 
+            this.mnuMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnuMenu_Sep,
+            this.mnuMenu_New,
+            this.mnuMenu_Edit});
             this.mnuMenu.Name = "mnuMenu";
             this.mnuMenu.Text = "メニュー";
+            // 
+            // mnuMenu_New
+            // 
+            this.mnuMenu_New.Name = "mnuMenu_New";
+            this.mnuMenu_New.Text = "新規登録...";
+            this.mnuMenu_New.Click += new System.EventHandler(this.mnuMenu_New_Click);
+            // 
+            // mnuMenu_Edit
+            // 
+            this.mnuMenu_Edit.Name = "mnuMenu_Edit";
+            this.mnuMenu_Edit.Text = "編集...";
+            this.mnuMenu_Edit.Click += new System.EventHandler(this.mnuMenu_Edit_Click);
             // 
             // mnuRandom
             // 
@@ -169,6 +188,9 @@ namespace PhotorateEX
         private System.Windows.Forms.ContextMenuStrip cmsMain;
         private System.Windows.Forms.ToolStripMenuItem mnuFolder;
         private System.Windows.Forms.ToolStripMenuItem mnuMenu;
+        private System.Windows.Forms.ToolStripSeparator mnuMenu_Sep;
+        private System.Windows.Forms.ToolStripMenuItem mnuMenu_New;
+        private System.Windows.Forms.ToolStripMenuItem mnuMenu_Edit;
         private System.Windows.Forms.ToolStripSeparator mnuSep1;
         private System.Windows.Forms.ToolStripMenuItem mnuRandom;
         private System.Windows.Forms.ToolStripMenuItem mnuTime;

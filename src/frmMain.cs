@@ -147,6 +147,8 @@ namespace PhotorateEX
         {
             this.Set_Items(this.mnuFolder, 0, this._objList.Folder_Count);
             this.Set_Items(this.mnuMenu, 1, this._objList.Menu_Count);
+            this.mnuMenu.DropDownItems.AddRange(new ToolStripItem[] { this.mnuMenu_Sep, this.mnuMenu_New, this.mnuMenu_Edit });
+            this.mnuMenu_Edit.Enabled = (this._objList.iType == 1);
 
             this.mnuRandom.Checked = this._objList.is_RND;
 
@@ -188,6 +190,45 @@ namespace PhotorateEX
         {
             ToolStripMenuItem mnu = (ToolStripMenuItem)sender;
             this._objList.Load((mnu.OwnerItem == this.mnuMenu) ? 1 : 0, (int)mnu.Tag);
+            this.Show_Start();
+        }
+
+
+        private void mnuMenu_New_Click(object sender, EventArgs e)
+        {
+            this.Show_dlgMenu(true);
+        }
+
+
+        private void mnuMenu_Edit_Click(object sender, EventArgs e)
+        {
+            this.Show_dlgMenu(false);
+        }
+
+
+        /// <summary>
+        /// メニューの設定画面を開き、変更されたときはファイルから一覧を読み直して表示し直します。
+        /// 新規登録では表示中のものを、編集では名前の変わったメニューを表示し、
+        /// 削除されたときは先頭のメニューに戻ります。
+        /// </summary>
+        private void Show_dlgMenu(Boolean is_New)
+        {
+            int iMenu_Count = this._objList.Menu_Count;
+            String sItem = (this._objList.iCount > 0) ? this._objList.sItem : "";
+
+            using (dlgMenu dlg = new dlgMenu(this, this._objList, this._objConfig, is_New))
+            {
+                dlg.ShowDialog(this);
+            }
+            if (!this.is_Change) return;
+
+            if (!is_New) sItem = (this._objList.Menu_Count < iMenu_Count) ? "" : this._objList.sItem;
+            int iType = this._objList.iType;
+            Boolean is_RND = this._objList.is_RND;
+
+            this._objList = new clsList();
+            this._objList.is_RND = is_RND;
+            this._objList.Load_Init(iType, sItem);
             this.Show_Start();
         }
 

@@ -53,7 +53,7 @@ namespace Slideshow.Tests
                 Assert.Null(((PictureBox)frm.Controls[0]).Image);
                 ContextMenuStrip cms = Menu(frm);
                 Assert.Empty(Item(cms, "mnuFolder").DropDownItems);
-                Assert.Empty(Item(cms, "mnuMenu").DropDownItems);
+                Assert.Equal(3, Item(cms, "mnuMenu").DropDownItems.Count); // only the separator, new and edit
                 Item(cms, "mnuRandom").PerformClick();
                 Assert.Contains("random=\"1\"", box.Read(InstanceConfig));
 
