@@ -751,9 +751,9 @@ namespace PhotorateEX {
         }
 
         /// <summary>
-        /// Fills _aryRND from a permutation p drawn by setRND. Each entry becomes p applied twice,
-        /// p(p(i)), which is itself a permutation of 0.._iCNT-1, so each picture appears exactly
-        /// once per pass. Example with p = 2,0,1: the entries are p(2)=1, p(0)=2, p(1)=0.
+        /// Fills _aryRND from two permutations p and q drawn by setRND. Each entry becomes p(q(i)),
+        /// which is itself a permutation of 0.._iCNT-1, so each picture appears exactly once per
+        /// pass. Example with p = 2,0,1 and q = 0,2,1: the entries are p(0)=2, p(2)=1, p(1)=0.
         /// </summary>
         public void Random() {
             string v = setRND(_iCNT);
@@ -773,6 +773,7 @@ namespace PhotorateEX {
                 v = this.setRND(_iCNT);
 
                 if (v != "") {
+                    ary = v.Split('\t');
                     for (idx = 0; _iCNT > idx; idx++) {
                         _aryRND[idx] = _aryLIST[int.Parse(ary[idx])];
                     }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using PhotorateEX;
 using Xunit;
@@ -74,6 +75,30 @@ namespace Slideshow.Tests
                 list.Load_Init(1, "Both");
                 Assert.Equal(0, list.iType);
                 Assert.Equal("wide", list.sItem);
+            }
+        }
+
+        [Fact]
+        public void Shuffle_GivesBothOrdersOfTwoPictures_EachOncePerPass()
+        {
+            using (Sandbox box = new Sandbox())
+            {
+                box.Picture("pair", "a.png", Sandbox.Red);
+                box.Picture("pair", "b.png", Sandbox.Green);
+                clsList list = new clsList();
+                list.Load_Init(0, "pair");
+                Assert.True(list.is_RND);
+
+                HashSet<string> firsts = new HashSet<string>();
+                for (int i = 0; i < 40; i++)
+                {
+                    list.Load(-1, -1);
+                    string sFirst = list.getFile_path();
+                    Assert.NotEqual(sFirst, list.Next(1));
+                    Assert.Equal(sFirst, list.Next(1));
+                    firsts.Add(sFirst);
+                }
+                Assert.Equal(2, firsts.Count);
             }
         }
 
