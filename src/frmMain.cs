@@ -153,10 +153,11 @@ namespace PhotorateEX
             this.mnuRandom.Checked = this._objList.is_RND;
 
             this.mnuDisplay.DropDownItems.Clear();
+            String sDisplay = this.Get_Screen().DeviceName;
             foreach (Screen s in Screen.AllScreens)
             {
                 ToolStripMenuItem mnu = new ToolStripMenuItem(s.DeviceName, null, this.mnuDisplay_Item_Click);
-                mnu.Checked = (s.DeviceName == this.Get_Screen().DeviceName);
+                mnu.Checked = (s.DeviceName == sDisplay);
                 this.mnuDisplay.DropDownItems.Add(mnu);
             }
 
