@@ -121,9 +121,7 @@ namespace Slideshow.Tests
         /// <summary>Runs a private or protected method of a form, as a window event would.</summary>
         public static void Raise(object obj, string sMethod, params object[] args)
         {
-            Type t = obj.GetType();
-            while (t.GetMethod(sMethod, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance) == null) t = t.BaseType;
-            t.GetMethod(sMethod, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(obj, args);
+            obj.GetType().GetMethod(sMethod, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(obj, args);
         }
 
         public void Dispose()
