@@ -51,8 +51,8 @@ namespace PhotorateEX
                     this._objConfig.iTime = iTime;
                     this._objConfig.Save();
                     this._objParent.is_Change = true;
-                    Close();
                 }
+                Close();
             }
             else
             {

@@ -65,12 +65,17 @@ namespace Slideshow.Tests
         }
 
         [Fact]
-        public void SlideTime_OutOfRangeIsRejected_GoodTimeReachesTimerAndConfig()
+        public void SlideTime_UnchangedCloses_OutOfRangeIsRejected_GoodTimeReachesTimerAndConfig()
         {
             using (Sandbox box = Folders())
             {
                 PhotorateEX.PhotorateEX frm = new PhotorateEX.PhotorateEX();
                 frm.Show();
+                Modal<dlgTime>(() => Item(Menu(frm), "mnuTime").PerformClick(), dlg =>
+                {
+                    Find<Button>(dlg, "btnOK").PerformClick();
+                    Assert.False(dlg.Visible);
+                });
                 Modal<dlgTime>(() => Item(Menu(frm), "mnuTime").PerformClick(), dlg =>
                 {
                     TextBox txtTime = Find<TextBox>(dlg, "txtTime");
