@@ -427,9 +427,9 @@ namespace PhotorateEX {
 
                         if (str_Val != "") {
 
-                            // Columns are folder, title, width and height; a missing or
-                            // non-numeric width or height falls back to 1080 or 1920 through the
-                            // catch blocks below.
+                            // Columns are folder, title, width and height; a missing title falls
+                            // back to the folder name, and a missing or non-numeric width or height
+                            // to 1080 or 1920 through the catch blocks below.
                             string[] ary_Val = str_Val.Split('\t');
 
                             if (Directory.Exists(CS_Images + ary_Val[0])) {
@@ -440,7 +440,7 @@ namespace PhotorateEX {
                                     Array.Resize(ref _aryFolder, idx + 1);
 
                                     _aryFolder[idx].sFolder = ary_Val[0];
-                                    _aryFolder[idx].sTitle = ary_Val[1];
+                                    _aryFolder[idx].sTitle = (ary_Val.Length > 1) ? ary_Val[1] : ary_Val[0];
 
                                     try {
                                         _aryFolder[idx].iWidth = int.Parse(ary_Val[2]);
@@ -528,7 +528,7 @@ namespace PhotorateEX {
 
                             int iMax_W = 0;
 
-                            string[] ary_Folder = ary_Val[1].Split('|');
+                            string[] ary_Folder = ((ary_Val.Length > 1) ? ary_Val[1] : "").Split('|');
 
                             for (int i = 0; ary_Folder.Length > i; i++) {
 

@@ -47,6 +47,14 @@ namespace Slideshow.Tests
                 Assert.Equal(666, list.iHeight);
                 Assert.Equal(2, list.iCount);
             }
+            // A folder line with no title takes the folder's name; a group line with no folders is dropped.
+            using (Sandbox box = new Sandbox("bare\n", "Lone\n"))
+            {
+                box.Picture("bare", "a.png", Sandbox.Red);
+                clsList list = new clsList();
+                Assert.Equal("bare", list.getFolder_Title(0));
+                Assert.Equal(0, list.Menu_Count);
+            }
         }
 
         [Fact]
