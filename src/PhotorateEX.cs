@@ -394,7 +394,7 @@ namespace PhotorateEX {
             Init_Folder();
 
             if (_aryFolder.Length != 0) {
-                Init_Meun();
+                Init_Menu();
             }
         }
 
@@ -502,7 +502,7 @@ namespace PhotorateEX {
         /// '|'. A group is kept only if at least one of its names exactly matches a loaded folder
         /// (case sensitive). Unknown names stay in sFolder but add nothing to the size.
         /// </summary>
-        private void Init_Meun() {
+        private void Init_Menu() {
 
             using (StreamReader inputFile = new StreamReader(CS_Files + "menu.txt", Encoding.GetEncoding("UTF-8"))) {
 
@@ -671,7 +671,7 @@ namespace PhotorateEX {
                 if (_iType == 1) {
                     Load_Menu(_iItem);
                 } else {
-                    Load_Forder(_iItem);
+                    Load_Folder(_iItem);
                 }
             }
         }
@@ -683,7 +683,7 @@ namespace PhotorateEX {
             Load_Data(_aryMenu[iItem].sFolder);
         }
 
-        private void Load_Forder(int iItem) {
+        private void Load_Folder(int iItem) {
 
             _iWidth = _aryFolder[iItem].iWidth;
             _iHeight = _aryFolder[iItem].iHeight;
@@ -1141,7 +1141,7 @@ namespace PhotorateEX {
         }
 
         /// <summary>
-        /// Rewrites menu.txt with a header and every group; sizes are not stored, since Init_Meun
+        /// Rewrites menu.txt with a header and every group; sizes are not stored, since Init_Menu
         /// derives them on load.
         /// </summary>
         public void Menu_Save() {
@@ -1160,7 +1160,7 @@ namespace PhotorateEX {
 
         /// <summary>
         /// Inserts a group at iSEQ (0 to the old count), shifts later groups down one, and saves
-        /// menu.txt. Its width and height stay 0 until Init_Meun next reads menu.txt.
+        /// menu.txt. Its width and height stay 0 until Init_Menu next reads menu.txt.
         /// </summary>
         public void Menu_Add( string sTitle, int iSEQ, string sFolder ) {
         

@@ -17,14 +17,14 @@ namespace PhotorateEX
         private Boolean _is_New;
 
 
-        public dlgMenu(PhotorateEX objParent, clsList objList, clsConfig objCongfig, Boolean is_New)
+        public dlgMenu(PhotorateEX objParent, clsList objList, clsConfig objConfig, Boolean is_New)
         {
             InitializeComponent();
             this.lblMSG.Text = "";
 
             this._objParent = objParent;
             this._objList = objList;
-            this._objConfig = objCongfig;
+            this._objConfig = objConfig;
             this._is_New = is_New;
 
             this._objParent.is_Change = false;
