@@ -412,7 +412,7 @@ namespace PhotorateEX {
             // longer name, and a case difference does not add a folder twice.
             string sList = "\t" ;
 
-            string[] _aryEXT = CS_EXT.Split(',');
+            string[] ary_EXT = CS_EXT.Split(',');
 
 
             using (StreamReader inputFile = new StreamReader(CS_Files + "folder.txt", Encoding.GetEncoding("UTF-8"))) {
@@ -433,7 +433,7 @@ namespace PhotorateEX {
                             string[] ary_Val = str_Val.Split('\t');
 
                             if (Directory.Exists(CS_Images + ary_Val[0])) {
-                                if (Directory.GetFiles(CS_Images + ary_Val[0], "*", SearchOption.TopDirectoryOnly).Where(file => _aryEXT.Contains(Path.GetExtension(file).ToLower())).ToArray().Length != 0) {
+                                if (Directory.GetFiles(CS_Images + ary_Val[0], "*", SearchOption.TopDirectoryOnly).Where(file => ary_EXT.Contains(Path.GetExtension(file).ToLower())).ToArray().Length != 0) {
 
                                     sList = sList + ary_Val[0].ToLower() + "\t";
 
@@ -477,7 +477,7 @@ namespace PhotorateEX {
                 string sFolder = Path.GetFileName(ary_Folder[i]);
 
                 if (0 > sList.IndexOf("\t" + sFolder.ToLower() + "\t")) {
-                    if (Directory.GetFiles(CS_Images + sFolder, "*", SearchOption.TopDirectoryOnly).Where(file => _aryEXT.Contains(Path.GetExtension(file).ToLower())).ToArray().Length != 0) {
+                    if (Directory.GetFiles(CS_Images + sFolder, "*", SearchOption.TopDirectoryOnly).Where(file => ary_EXT.Contains(Path.GetExtension(file).ToLower())).ToArray().Length != 0) {
 
                         Array.Resize(ref _aryFolder, idx + 1);
 
@@ -493,7 +493,7 @@ namespace PhotorateEX {
 
             Array.Resize(ref ary_Folder, 0);
 
-            Array.Resize(ref _aryEXT, 0);
+            Array.Resize(ref ary_EXT, 0);
 
         }
 
@@ -760,14 +760,14 @@ namespace PhotorateEX {
 
             if (v != "") {
 
-                int[] _aryLIST = new int[_iCNT];
+                int[] ary_First = new int[_iCNT];
 
                 string[] ary = v.Split('\t');
 
                 int idx = 0;
 
                 for (idx = 0; _iCNT > idx; idx++) {
-                    _aryLIST[idx] = int.Parse(ary[idx]);
+                    ary_First[idx] = int.Parse(ary[idx]);
                 }
 
                 v = this.setRND(_iCNT);
@@ -775,7 +775,7 @@ namespace PhotorateEX {
                 if (v != "") {
                     ary = v.Split('\t');
                     for (idx = 0; _iCNT > idx; idx++) {
-                        _aryRND[idx] = _aryLIST[int.Parse(ary[idx])];
+                        _aryRND[idx] = ary_First[int.Parse(ary[idx])];
                     }
                 }
 
@@ -1049,7 +1049,7 @@ namespace PhotorateEX {
                 
                     int idx;
                 
-                    ST_Menu _stMENU;
+                    ST_Menu stMenu;
                 
                     if ( _iType == 1 ) {
                         if (iSEQ >= _aryMenu.Length) {
@@ -1057,7 +1057,7 @@ namespace PhotorateEX {
                         }
                     
                     
-                        _stMENU = _aryMenu[_iItem];
+                        stMenu = _aryMenu[_iItem];
                         if (iSEQ > _iItem) {
                             for (idx = _iItem; iSEQ > idx; idx++) {
                                 _aryMenu[idx] = _aryMenu[idx+1];
@@ -1068,7 +1068,7 @@ namespace PhotorateEX {
                             }
                         }
                         
-                        _aryMenu[iSEQ] = _stMENU;
+                        _aryMenu[iSEQ] = stMenu;
                     
                     } else {
 
@@ -1076,7 +1076,7 @@ namespace PhotorateEX {
                             return;
                         }
                     
-                        _stMENU = _aryFolder[_iItem];
+                        stMenu = _aryFolder[_iItem];
                         if (iSEQ > _iItem) {
                             for (idx = _iItem; iSEQ > idx; idx++) {
                                 _aryFolder[idx] = _aryFolder[idx+1];
@@ -1087,7 +1087,7 @@ namespace PhotorateEX {
                             }
                         }
                         
-                        _aryFolder[iSEQ] = _stMENU;
+                        _aryFolder[iSEQ] = stMenu;
                     
                     
                     }
