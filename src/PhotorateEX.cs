@@ -543,7 +543,7 @@ namespace PhotorateEX {
                                         // members 2000x1000 (ratio 2.0) then 1500x500 (ratio 3.0)
                                         // give iW 1500, iH 500 and iMax_W 2000. The group is then
                                         // 1500 wide and 500*2000/1500 = 666 high.
-                                        float fVal = (float)_aryFolder[j].iWidth / (float)_aryFolder[j].iHeight;
+                                        float fVal = (float)_aryFolder[j].iWidth / _aryFolder[j].iHeight;
 
                                         if (fVal > fW) {
 
@@ -574,7 +574,7 @@ namespace PhotorateEX {
                                 _aryMenu[idx].sTitle = ary_Val[0];
                                 _aryMenu[idx].sFolder = ary_Val[1];
 
-                                _aryMenu[idx].iHeight = (int)(iH * ((float)iMax_W / (float)iW));
+                                _aryMenu[idx].iHeight = (int)(iH * ((float)iMax_W / iW));
                                 _aryMenu[idx].iWidth = iW;
 
                                 idx++;
